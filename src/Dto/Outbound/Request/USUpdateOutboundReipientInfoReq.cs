@@ -1,0 +1,30 @@
+namespace Portal.Lannorel.User.Application.Dto.Outbound.Request
+{
+    /// <summary>
+    /// Same fields as recipient creation plus Id, which selects the record to update.
+    /// </summary>
+    public class USUpdateOutboundReipientInfoReq
+    {
+        public string TokenAPI { get; set; }
+        public string SignData { get; set; }
+        public int Id { get; set; }
+        public int CustomerId { get; set; }
+        public int WarehouseId { get; set; }
+        public string ReceiverFName { get; set; }
+        public string ReceiverLName { get; set; }
+        public string ZipCode { get; set; }
+        public string AddressLine1 { get; set; }
+        public string AddressLine2 { get; set; }
+        public string District { get; set; }
+        public int CityId { get; set; }
+        public int CountryId { get; set; }
+        public string PrimaryPhone { get; set; }
+        public string WorkPhone { get; set; }
+        public string Email { get; set; }
+        public string Company { get; set; }
+        /// <summary>
+        /// IsResidental spelling is the wire name.
+        /// </summary>
+        public bool IsResidental { get; set; }
+    }
+}

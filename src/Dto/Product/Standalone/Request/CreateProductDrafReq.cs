@@ -1,0 +1,14 @@
+using Portal.Lannorel.User.Application.Dto.Product.Base;
+using Portal.Lannorel.User.Core.AggregatesModel.Product.ValueObjects;
+
+namespace Portal.Lannorel.User.Application.Dto.Product.Standalone.Request
+{
+    /// <summary>
+    /// Saves a product as draft without sending it for approval.
+    /// </summary>
+    public class CreateProductDrafReq : ProductBase
+    {
+        public string TokenAPI { get; set; }
+        public string SignData { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+using Microsoft.AspNetCore.Http;
+using Portal.Lannorel.User.Core.AggregatesModel.Product.ValueObjects;
+
+namespace Portal.Lannorel.User.Application.Dto.Product.Standalone.Request
+{
+    /// <summary>
+    /// Empty shape, so it binds no fields.
+    /// </summary>
+    public class CreateProductImagesReq
+    {
+    }
+}

@@ -1,0 +1,12 @@
+namespace Portal.Lannorel.User.Application.Dto.Product.Standalone.Request
+{
+    /// <summary>
+    /// Lookup by product id; its response shape is empty.
+    /// </summary>
+    public class USGetInfoProductSysCodeReq
+    {
+        public string TokenAPI { get; set; }
+        public string SignData { get; set; }
+        public int ProductId { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+using Portal.Lannorel.User.Application.Dto.Product.Base;
+using Portal.Lannorel.User.Core.AggregatesModel.Product.ValueObjects;
+
+namespace Portal.Lannorel.User.Application.Dto.Product.Standalone.Response
+{
+    /// <summary>
+    /// Reuses ProductResponseBase with no extra fields.
+    /// </summary>
+    public class USGetListProductsProcessDisplayRes : ProductResponseBase
+    {
+    }
+}

@@ -1,0 +1,11 @@
+namespace Portal.Lannorel.User.Application.Dto.System.Request
+{
+    /// <summary>
+    /// Carries only the API token and signature.
+    /// </summary>
+    public class GetSystemShippingCommonReq
+    {
+        public string TokenAPI { get; set; }
+        public string SignData { get; set; }
+    }
+}

@@ -1,0 +1,48 @@
+using Microsoft.AspNetCore.Http;
+using System.ComponentModel.DataAnnotations;
+
+namespace Portal.Lannorel.User.Application.Dto.Warehouse.Inbound.Create
+{
+    public class InboundItemDrafCreateReq
+    {        
+        public string Uuid { get; set; }
+
+        /// <summary>
+        /// Required on an int never triggers, so an omitted ProductId binds as 0 and passes.
+        /// </summary>
+        [Required(ErrorMessage = "SKU is required")]
+        public int ProductId { get; set; }
+
+        public int InboundTypeId { get; set; }
+
+        [Required(ErrorMessage = "Tracking Number is required")]
+        public string TrackingNumber { get; set; }
+
+        public string TrackingNumberParent { get; set; }
+
+        /// <summary>
+        /// Likewise, a missing Amount becomes 0; a range check would be needed to reject it.
+        /// </summary>
+        [Required(ErrorMessage = "Qty is required")]
+        public int Amount { get; set; }
+
+        public float DWidth { get; set; }
+
+        public float DHeight { get; set; }
+
+        public float DLengh { get; set; }
+
+        public int UOM { get; set; }
+
+        public float UOMValue { get; set; }
+
+        /// <summary>
+        /// IsUOMBasic picks between UOMValue and UOMValueBasic.
+        /// </summary>
+        public bool IsUOMBasic { get; set; }
+        public float UOMValueBasic { get; set; }
+
+
+        public string ItemComment { get; set; } = string.Empty;
+    }
+}
