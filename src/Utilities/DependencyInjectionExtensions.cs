@@ -1,12 +1,15 @@
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Portal.Lannorel.User.Application.Services.Config;
+using Portal.Lannorel.User.Application.Services.Inbound;
 using Portal.Lannorel.User.Application.Services.Inventory;
 using Portal.Lannorel.User.Application.Services.Outbound;
 using Portal.Lannorel.User.Application.Services.OutboundFreight;
 using Portal.Lannorel.User.Application.Services.Product;
 using Portal.Lannorel.User.Application.Services.Resource;
 using Portal.Lannorel.User.Application.Services.ReturnOrder;
+using Portal.Lannorel.User.Application.Services.ServiceFee;
+using Portal.Lannorel.User.Application.Services.System;
 using Portal.Lannorel.User.Application.Services.User;
 using Portal.Lannorel.User.Application.Services.Warehouse;
 using Portal.Lannorel.User.Application.Services.WorkContext;
@@ -48,6 +51,9 @@ namespace Portal.Lannorel.User.Application.Utilities
             services.AddTransient<IReturnOrderService, ReturnOrderService>();
             services.AddTransient<IBillingService, BillingService>();
             services.AddTransient<IPaymentService, PaymentService>();
+            services.AddTransient<IInboundService, InboundService>();
+            services.AddTransient<IServiceFeeService, ServiceFeeService>();
+            services.AddTransient<ISystemService, SystemService>();
         }
 
         /// <summary>

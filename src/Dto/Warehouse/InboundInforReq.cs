@@ -1,5 +1,4 @@
 using Portal.Lannorel.User.Application.Dto.Warehouse.Inbound.Create;
-using Portal.Lannorel.User.Application.Dto.Warehouse.Inbound.Update;
 using Portal.Lannorel.User.Core.Models;
 
 namespace Portal.Lannorel.User.Application.Dto.Warehouse

@@ -78,6 +78,11 @@ public interface IInboundService
     ValueTask<ResultObject<ResultInt>> USUpdateInboundDraf(USUpdateInboundDrafReq req);
 
     /// <summary>
+    /// update inbound draft, read back as the inbound's info
+    /// </summary>
+    ValueTask<ResultObject<Dto.Warehouse.InboundInfoRes>> UpdateInboundDraft(Dto.Warehouse.InboundInforReq req);
+
+    /// <summary>
     /// Khách hàng lấy thông tin inbound draft hoặc waiting
     /// </summary>
     ValueTask<ResultObject<USGetInfoInboundDrafOrWaitingByIdRes>> USGetInfoInboundDrafOrWaitingById(Dto.Warehouse.InboundInforReq req);

@@ -1,10 +1,5 @@
 using AutoMapper;
-using Portal.Lannorel.User.Application.Models.Ship;
-using Portal.Lannorel.User.Application.Models.Ward;
 using Portal.Lannorel.User.Application.Utilities;
-using Portal.Lannorel.User.Core.Constants.Ship;
-using Portal.Lannorel.User.Core.Models.Outbound;
-using Portal.Lannorel.User.Core.Resources;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -12,7 +7,6 @@ using Microsoft.Extensions.Logging;
 using Portal.Lannorel.User.Application.Dto.Outbound.Request;
 using Portal.Lannorel.User.Application.Dto.Outbound.Response;
 using Portal.Lannorel.User.Application.Services.WorkContext;
-using Portal.Lannorel.User.Core.Constants.Outbound;
 using Portal.Lannorel.User.Core.Models;
 using YANLib.Core;
 

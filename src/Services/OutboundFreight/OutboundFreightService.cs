@@ -54,7 +54,7 @@ namespace Portal.Lannorel.User.Application.Services.OutboundFreight
                 // themselves rather than rely on this method to filter failures.
                 if (result != null && result.ResultCode.Equals("001")) return result;
             }
-            catch (System.Exception ex)
+            catch (Exception ex)
             {
                 // The exception is logged and swallowed. The caller then receives the ResultObject
                 // created above, with its default values, unless PostAsync had already assigned a
@@ -82,7 +82,7 @@ namespace Portal.Lannorel.User.Application.Services.OutboundFreight
                 result = await _coreHttpClient.PostAsync<ResultObject<long>>(WhApi, "/OutboundFreight/User/USDeleteOutboundFreightDraf", req);
                 if (result != null && result.ResultCode.Equals("001")) return result;
             }
-            catch (System.Exception ex)
+            catch (Exception ex)
             {
                 _logger.LogError("[OutboundFreightService/USDeleteOutboundFreightDraf]: Ex " + ex.ToString());
             }
@@ -106,7 +106,7 @@ namespace Portal.Lannorel.User.Application.Services.OutboundFreight
                 // check ResultData for null before use.
                 if (result.ResultData != null && result.ResultCode.Equals("001")) return result;
             }
-            catch (System.Exception ex)
+            catch (Exception ex)
             {
                 _logger.LogError("OutboundFreightService/USGetDetailOutboundFreightDraf]: Ex " + ex.ToString());
             }
@@ -127,7 +127,7 @@ namespace Portal.Lannorel.User.Application.Services.OutboundFreight
                 result = await _coreHttpClient.PostAsync<ResultObject<USGetDetailOutboundFreightRes>>(whApi, "/OutboundFreight/User/USGetDetailOutboundFreight", req);
                 if (result.ResultData != null && result.ResultCode.Equals("001")) return result;
             }
-            catch (System.Exception ex)
+            catch (Exception ex)
             {
                 _logger.LogError("OutboundFreightService/USGetDetailOutboundFreight]: Ex " + ex.ToString());
             }
@@ -151,7 +151,7 @@ namespace Portal.Lannorel.User.Application.Services.OutboundFreight
                 result = await _coreHttpClient.PostAsync<ResultObject<long>>(WhApi, "/OutboundFreight/User/USCreateOutboundFreight", req);
                 if (result != null && result.ResultCode.Equals("001")) return result;
             }
-            catch (System.Exception ex)
+            catch (Exception ex)
             {
                 _logger.LogError("[OutboundFreightService/USCreateOutboundFreight]: Ex " + ex.ToString());
             }
@@ -176,7 +176,7 @@ namespace Portal.Lannorel.User.Application.Services.OutboundFreight
                 // not replaced.
                 if (!result.ResultData.IsEmptyOrNull() && result.ResultCode.Equals("001")) return result;
             }
-            catch (System.Exception ex)
+            catch (Exception ex)
             {
                 // The log tag here and in the other read methods lacks the opening bracket used by
                 // the write methods. A search for "[OutboundFreightService/" will therefore match
@@ -199,7 +199,7 @@ namespace Portal.Lannorel.User.Application.Services.OutboundFreight
                 result = await _coreHttpClient.PostAsync<ResultObject<IEnumerable<USGetListOutboundFreightRes>>>(whApi, "/OutboundFreight/User/USGetListOutboundFreightDraf", req);
                 if (!result.ResultData.IsEmptyOrNull() && result.ResultCode.Equals("001")) return result;
             }
-            catch (System.Exception ex)
+            catch (Exception ex)
             {
                 _logger.LogError("OutboundFreightService/USGetListOutboundFreightDraf]: Ex " + ex.ToString());
             }
@@ -219,7 +219,7 @@ namespace Portal.Lannorel.User.Application.Services.OutboundFreight
                 result = await _coreHttpClient.PostAsync<ResultObject<IEnumerable<USGetListOutboundFreightRes>>>(whApi, "/OutboundFreight/User/USGetListOutboundFreightCancel", req);
                 if (!result.ResultData.IsEmptyOrNull() && result.ResultCode.Equals("001")) return result;
             }
-            catch (System.Exception ex)
+            catch (Exception ex)
             {
                 _logger.LogError("OutboundFreightService/USGetListOutboundFreightCancel]: Ex " + ex.ToString());
             }
@@ -239,7 +239,7 @@ namespace Portal.Lannorel.User.Application.Services.OutboundFreight
                 result = await _coreHttpClient.PostAsync<ResultObject<IEnumerable<USGetListOutboundFreightRes>>>(whApi, "/OutboundFreight/User/USGetListOutboundFreightSubmit", req);
                 if (!result.ResultData.IsEmptyOrNull() && result.ResultCode.Equals("001")) return result;
             }
-            catch (System.Exception ex)
+            catch (Exception ex)
             {
                 _logger.LogError("OutboundFreightService/USGetListOutboundFreightSubmit]: Ex " + ex.ToString());
             }
@@ -253,13 +253,10 @@ namespace Portal.Lannorel.User.Application.Services.OutboundFreight
             {
                 req.TokenAPI = "<API_TOKEN_GET_LIST_OUTBOUND_FREIGHT_COMMIT>";
                 req.SignData = "";
-                // This method posts to the Submit list route while setting the Commit token and
-                // its own log tag, so its data comes from the same endpoint as
-                // USGetListOutboundFreightSubmit.
-                result = await _coreHttpClient.PostAsync<ResultObject<IEnumerable<USGetListOutboundFreightRes>>>(whApi, "/OutboundFreight/User/USGetListOutboundFreightSubmit", req);
+                result = await _coreHttpClient.PostAsync<ResultObject<IEnumerable<USGetListOutboundFreightRes>>>(whApi, "/OutboundFreight/User/USGetListOutboundFreightCommit", req);
                 if (!result.ResultData.IsEmptyOrNull() && result.ResultCode.Equals("001")) return result;
             }
-            catch (System.Exception ex)
+            catch (Exception ex)
             {
                 _logger.LogError("OutboundFreightService/USGetListOutboundFreightCommit]: Ex " + ex.ToString());
             }
@@ -280,7 +277,7 @@ namespace Portal.Lannorel.User.Application.Services.OutboundFreight
                 result = await _coreHttpClient.PostAsync<ResultObject<IEnumerable<USGetListOutboundFreightRes>>>(whApi, "/OutboundFreight/User/USGetListOutboundFreightPicking", req);
                 if (!result.ResultData.IsEmptyOrNull() && result.ResultCode.Equals("001")) return result;
             }
-            catch (System.Exception ex)
+            catch (Exception ex)
             {
                 _logger.LogError("OutboundFreightService/USGetListOutboundFreightPicking]: Ex " + ex.ToString());
             }
@@ -297,7 +294,7 @@ namespace Portal.Lannorel.User.Application.Services.OutboundFreight
                 result = await _coreHttpClient.PostAsync<ResultObject<IEnumerable<USGetListOutboundFreightRes>>>(whApi, "/OutboundFreight/User/USGetListOutboundFreightToPick", req);
                 if (!result.ResultData.IsEmptyOrNull() && result.ResultCode.Equals("001")) return result;
             }
-            catch (System.Exception ex)
+            catch (Exception ex)
             {
                 _logger.LogError("OutboundFreightService/USGetListOutboundFreightToPick]: Ex " + ex.ToString());
             }
@@ -317,7 +314,7 @@ namespace Portal.Lannorel.User.Application.Services.OutboundFreight
                 result = await _coreHttpClient.PostAsync<ResultObject<IEnumerable<USGetListOutboundFreightRes>>>(whApi, "/OutboundFreight/User/USGetListOutboundFreightShipped", req);
                 if (!result.ResultData.IsEmptyOrNull() && result.ResultCode.Equals("001")) return result;
             }
-            catch (System.Exception ex)
+            catch (Exception ex)
             {
                 _logger.LogError("OutboundFreightService/USGetListOutboundFreightShipped]: Ex " + ex.ToString());
             }
@@ -334,7 +331,7 @@ namespace Portal.Lannorel.User.Application.Services.OutboundFreight
                 result = await _coreHttpClient.PostAsync<ResultObject<IEnumerable<USGetListOutboundFreightRes>>>(whApi, "/OutboundFreight/User/USGetListOutboundFreightToShip", req);
                 if (!result.ResultData.IsEmptyOrNull() && result.ResultCode.Equals("001")) return result;
             }
-            catch (System.Exception ex)
+            catch (Exception ex)
             {
                 _logger.LogError("OutboundFreightService/USGetListOutboundFreightToShip]: Ex " + ex.ToString());
             }
@@ -354,7 +351,7 @@ namespace Portal.Lannorel.User.Application.Services.OutboundFreight
                 result = await _coreHttpClient.PostAsync<ResultObject<IEnumerable<USGetListOutboundFreightRes>>>(whApi, "/OutboundFreight/User/USGetListOutboundFreightComplete", req);
                 if (!result.ResultData.IsEmptyOrNull() && result.ResultCode.Equals("001")) return result;
             }
-            catch (System.Exception ex)
+            catch (Exception ex)
             {
                 _logger.LogError("OutboundFreightService/USGetListOutboundFreightComplete]: Ex " + ex.ToString());
             }
@@ -376,7 +373,7 @@ namespace Portal.Lannorel.User.Application.Services.OutboundFreight
                 result = await _coreHttpClient.PostAsync<ResultObject<IEnumerable<USGetListOutboundFreightRes>>>(whApi, "/OutboundFreight/User/USGetListOutboundFreightToPack", req);
                 if (!result.ResultData.IsEmptyOrNull() && result.ResultCode.Equals("001")) return result;
             }
-            catch (System.Exception ex)
+            catch (Exception ex)
             {
                 _logger.LogError("OutboundFreightService/USGetListOutboundFreightToPack]: Ex " + ex.ToString());
             }
@@ -393,7 +390,7 @@ namespace Portal.Lannorel.User.Application.Services.OutboundFreight
                 result = await _coreHttpClient.PostAsync<ResultObject<IEnumerable<USGetListOutboundFreightRes>>>(whApi, "/OutboundFreight/User/USGetListOutboundFreightPack", req);
                 if (!result.ResultData.IsEmptyOrNull() && result.ResultCode.Equals("001")) return result;
             }
-            catch (System.Exception ex)
+            catch (Exception ex)
             {
                 _logger.LogError("OutboundFreightService/USGetListOutboundFreightPack]: Ex " + ex.ToString());
             }
@@ -417,7 +414,7 @@ namespace Portal.Lannorel.User.Application.Services.OutboundFreight
                 result = await _coreHttpClient.PostAsync<ResultObject<long>>(whApi, "/OutboundFreight/User/USSubmitOutboundFreightDraf", req);
                 if (result != null && result.ResultCode.Equals("001")) return result;
             }
-            catch (System.Exception ex)
+            catch (Exception ex)
             {
                 _logger.LogError("[OutboundFreightService/USSubmitOutboundFreightDraf]: Ex " + ex.ToString());
             }
@@ -439,7 +436,7 @@ namespace Portal.Lannorel.User.Application.Services.OutboundFreight
                 result = await _coreHttpClient.PostAsync<ResultObject<long>>(whApi, "/OutboundFreight/User/USUpdateAndSubmitOutboundFreightDraf", req);
                 if (result != null && result.ResultCode.Equals("001")) return result;
             }
-            catch (System.Exception ex)
+            catch (Exception ex)
             {
                 _logger.LogError("[OutboundFreightService/USUpdateAndSubmitOutboundFreightDraf]: Ex " + ex.ToString());
             }
@@ -462,7 +459,7 @@ namespace Portal.Lannorel.User.Application.Services.OutboundFreight
                 result = await _coreHttpClient.PostAsync<ResultObject<long>>(WhApi, "/OutboundFreight/User/USUpdateOutboundFreightDraf", req);
                 if (result != null && result.ResultCode.Equals("001")) return result;
             }
-            catch (System.Exception ex)
+            catch (Exception ex)
             {
                 _logger.LogError("[OutboundFreightService/USUpdateOutboundFreightDraf]: Ex " + ex.ToString());
             }
@@ -488,7 +485,7 @@ namespace Portal.Lannorel.User.Application.Services.OutboundFreight
                 result = await _coreHttpClient.PostAsync<ResultObject<long>>(WhApi, "/OutboundFreight/User/USCreateOutboundFreightReipientInfo", req);
                 if (result != null && result.ResultCode.Equals("001")) return result;
             }
-            catch (System.Exception ex)
+            catch (Exception ex)
             {
                 _logger.LogError("[OutboundFreightService/USCreateOutboundFreightReipientInfo]: Ex " + ex.ToString());
             }
@@ -511,7 +508,7 @@ namespace Portal.Lannorel.User.Application.Services.OutboundFreight
                 result = await _coreHttpClient.PostAsync<ResultObject<long>>(WhApi, "/OutboundFreight/User/USUpdateOutboundFreightReipientInfo", req);
                 if (result != null && result.ResultCode.Equals("001")) return result;
             }
-            catch (System.Exception ex)
+            catch (Exception ex)
             {
                 _logger.LogError("[OutboundFreightService/USUpdateOutboundFreightReipientInfo]: Ex " + ex.ToString());
             }
@@ -535,7 +532,7 @@ namespace Portal.Lannorel.User.Application.Services.OutboundFreight
                 result = await _coreHttpClient.PostAsync<ResultObject<long>>(WhApi, "/OutboundFreight/User/USChangeStatusOutboundFreightReipientInfo", req);
                 if (result != null && result.ResultCode.Equals("001")) return result;
             }
-            catch (System.Exception ex)
+            catch (Exception ex)
             {
                 _logger.LogError("[OutboundFreightService/USChangeStatusOutboundFreightReipientInfo]: Ex " + ex.ToString());
             }

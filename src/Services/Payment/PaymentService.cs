@@ -2,7 +2,6 @@
 using AutoMapper;
 using Microsoft.Extensions.Logging;
 using Portal.Lannorel.User.Application.Dto.Payment.Request;
-using Portal.Lannorel.User.Application.Dto.Payment.Response;
 using Portal.Lannorel.User.Application.Services.WorkContext;
 using Portal.Lannorel.User.Application.Utilities;
 using Portal.Lannorel.User.Core.Models;

@@ -1,11 +1,9 @@
 using Microsoft.Extensions.Logging;
 using Portal.Lannorel.User.Application.Dto.Warehouse;
-using Portal.Lannorel.User.Application.Services.Common;
 using Portal.Lannorel.User.Application.Services.User;
 using Portal.Lannorel.User.Application.Services.WorkContext;
 using Portal.Lannorel.User.Application.Utilities;
 using Portal.Lannorel.User.Core.Models;
-using Portal.Lannorel.User.Core.Services.User;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;

@@ -1,4 +1,3 @@
-using Portal.Lannorel.User.Application.Dto.UserInfo;
 
 namespace Portal.Lannorel.User.Application.Dto.Config.UOM
 {

@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using Portal.Lannorel.User.Application.Common;
 using System;
 using System.ComponentModel.DataAnnotations;
 

@@ -1,4 +1,3 @@
-using Portal.Lannorel.User.Application.Common;
 using System.Collections.Generic;
 namespace Portal.Lannorel.User.Application.Dto.Product.Base
 {

@@ -1,4 +1,3 @@
-using Portal.Lannorel.User.Core.AggregatesModel.ReturnOrderAggregate;
 using System;
 using System.Collections.Generic;
 

@@ -1,4 +1,3 @@
-using Portal.Lannorel.User.Application.Common;
 namespace Portal.Lannorel.User.Application.Dto.Product.Bundle.Request
 {
     /// <summary>

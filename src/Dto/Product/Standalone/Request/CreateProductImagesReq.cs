@@ -1,5 +1,4 @@
 using Microsoft.AspNetCore.Http;
-using Portal.Lannorel.User.Core.AggregatesModel.Product.ValueObjects;
 
 namespace Portal.Lannorel.User.Application.Dto.Product.Standalone.Request
 {

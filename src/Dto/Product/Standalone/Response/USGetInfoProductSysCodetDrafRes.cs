@@ -1,4 +1,3 @@
-using Portal.Lannorel.User.Core.AggregatesModel.Product.ValueObjects;
 
 namespace Portal.Lannorel.User.Application.Dto.Product.Standalone.Response
 {

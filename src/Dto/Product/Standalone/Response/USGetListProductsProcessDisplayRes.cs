@@ -1,5 +1,4 @@
 using Portal.Lannorel.User.Application.Dto.Product.Base;
-using Portal.Lannorel.User.Core.AggregatesModel.Product.ValueObjects;
 
 namespace Portal.Lannorel.User.Application.Dto.Product.Standalone.Response
 {

@@ -1,0 +1,6 @@
+using Portal.Lannorel.User.Application.Dto.Outbound.Request;
+
+namespace Portal.Lannorel.User.Application.Dto.OutboundFreight.Request
+{
+    public class USUpdateOutboundFreightReipientInfoReq : USUpdateOutboundReipientInfoReq { }
+}

@@ -1,0 +1,6 @@
+using Portal.Lannorel.User.Application.Dto.Product.Standalone.Response;
+
+namespace Portal.Lannorel.User.Application.Dto.Product.Archive
+{
+    public class USGetListProductsInWarehouseArchiveRes : USGetListProductsSubmitRes { }
+}

@@ -1,0 +1,4 @@
+namespace Portal.Lannorel.User.Application.Dto.Product.Bundle.Response
+{
+    public class USGetListProductBundleApprovedRes : USGetProductBundleDetailRes { }
+}

@@ -1,0 +1,4 @@
+namespace Portal.Lannorel.User.Application.Dto.Product.Standalone.Response
+{
+    public class USGetListProductsInWarehouseRes : USGetListProductsSubmitRes { }
+}
