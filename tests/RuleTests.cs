@@ -42,7 +42,8 @@ public class JoinedPartsTests
 
         host.Reply = Envelope("[{\"Name\":\"Mug\",\"ProductId\":3}]");
         var rows = await products.USGetListProductsProcessDisplay(new USGetListProductsProcessDisplayReq { WarehouseId = 1, CustomerId = 7 });
-        Assert.Equal(("Mug", 3), (Assert.Single(rows.ResultData!).Name, rows.ResultData!.Single().ProductId));
+        var row = Assert.Single(rows.ResultData!);
+        Assert.Equal(("Mug", 3), (row.Name, row.ProductId));
         host.Sent(WarehouseUrl + "Product/User/USGetListProductsProcessDisplay", "<TOKEN_API_US_GET_LIST_PRODUCTS_PROCESS_DISPLAY>");
     }
 

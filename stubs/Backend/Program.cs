@@ -2,7 +2,6 @@
 // which are the maker's own servers and can't be had here. It plays all three on one address,
 // keeps what it is sent in memory and answers from that, in the envelope the services read.
 // Start: dotnet run --project stubs/Backend -- --urls http://127.0.0.1:5080 [--seed FILE]
-using System.Text.Json;
 using System.Text.Json.Nodes;
 using System.Text.RegularExpressions;
 
@@ -15,7 +14,7 @@ var signUps = new List<JsonObject>();
 // services would own (reference data, inventory, fees, transactions).
 if (app.Configuration["seed"] is string seedFile)
     foreach (var (area, list) in JsonNode.Parse(File.ReadAllText(seedFile))!.AsObject())
-        records[area] = list!.AsArray().Select(r => r!.AsObject().DeepClone().AsObject()).ToList();
+        records[area] = list!.AsArray().Select(r => r!.AsObject()).ToList();
 
 // A write is answered in the shape its service reads: a string for stringWrites; the record with
 // its number as Result for the ResultInt readers (the User, ProductBundle and WorkOrder areas but
