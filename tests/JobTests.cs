@@ -167,14 +167,14 @@ public class JobTests
     }
 
     [Fact]
-    public async Task Job11_WorkOrderDraftIsCreated()
+    public async Task Job11_WorkOrdersAreListedWithTheirType()
     {
-        var host = new Host(Envelope("{\"Result\":6}"));
+        var host = new Host(Envelope("[{\"Id\":6,\"WOTitle\":\"Relabel\",\"WOTypeId\":3}]"));
 
-        var result = await host.Get<IWorkOrderService>().USCreateWorkOrderDraf(new USCreateWorkOrderDrafReq { WOTitle = "Relabel" });
+        var orders = await host.Get<IWorkOrderService>().USGetListAllWorkOrders(new USGetListAllWorkOrdersRequest { CustomerId = 7 });
 
-        Assert.Equal(6, result.ResultData.Result);
-        Assert.Equal("Relabel", (string?)host.Sent(WarehouseUrl + "WorkOrder/User/USCreateWorkOrderDraf", "<TOKEN_API_CREATE_WORK_ORDER_DRAFT>")["WOTitle"]);
+        Assert.Equal(("Relabel", 3), (Assert.Single(orders).WOTitle, (int)Assert.Single(orders).WOTypeId!));
+        Assert.Equal(7, (int)host.Sent(WarehouseUrl + "WorkOrder/User/USGetListAllWorkOrders", "<TOKEN_API_LIST_ALL_WORK_ORDERS>")["CustomerId"]!);
     }
 
     [Fact]

@@ -3,18 +3,23 @@ using System.Net;
 using System.Text;
 using Microsoft.AspNetCore.Http;
 using Portal.Lannorel.User.Application.Dto.Billing.Request;
+using Portal.Lannorel.User.Application.Dto.Config.UOM;
 using Portal.Lannorel.User.Application.Dto.Outbound.Request;
 using Portal.Lannorel.User.Application.Dto.OutboundFreight.Request;
 using Portal.Lannorel.User.Application.Dto.Product.Standalone.Request;
+using Portal.Lannorel.User.Application.Dto.Resource.Request;
 using Portal.Lannorel.User.Application.Dto.ServiceFee.Request;
 using Portal.Lannorel.User.Application.Dto.User.Request;
 using Portal.Lannorel.User.Application.Dto.Warehouse;
+using Portal.Lannorel.User.Application.Dto.Warehouse.Inbound;
 using Portal.Lannorel.User.Application.Dto.WorkOrder.Request;
 using Portal.Lannorel.User.Application.Services.Billing;
+using Portal.Lannorel.User.Application.Services.Config;
 using Portal.Lannorel.User.Application.Services.Inbound;
 using Portal.Lannorel.User.Application.Services.Outbound;
 using Portal.Lannorel.User.Application.Services.OutboundFreight;
 using Portal.Lannorel.User.Application.Services.Product;
+using Portal.Lannorel.User.Application.Services.Resource;
 using Portal.Lannorel.User.Application.Services.ServiceFee;
 using Portal.Lannorel.User.Application.Services.User;
 using Portal.Lannorel.User.Application.Services.WorkContext;
@@ -29,15 +34,16 @@ namespace Portal.Lannorel.User.Application.Tests;
 public class JoinedPartsTests
 {
     [Fact]
-    public async Task ProductInfoBySysCodeAndProcessDisplayListReachTheirRoutes()
+    public async Task ProductInfoBySysCodeAndProcessDisplayListReachTheirRoutesAndHandBackTheProduct()
     {
-        var host = new Host(Envelope("{}"));
+        var host = new Host(Envelope("{\"Id\":3,\"Name\":\"Mug\",\"StepApproved\":\"Review\"}"));
         var products = host.Get<IProductService>();
 
-        Assert.Equal("001", (await products.USGetInfoProductSysCode(new USGetInfoProductSysCodeReq { ProductId = 3 })).ResultCode);
+        var product = (await products.USGetInfoProductSysCode(new USGetInfoProductSysCodeReq { ProductId = 3 })).ResultData!;
+        Assert.Equal((3, "Mug"), (product.Id, product.Name));
         Assert.Equal(3, (int)host.Sent(WarehouseUrl + "Product/User/USGetInfoProductSysCode", "<TOKEN_API_US_GET_INFO_PRODUCT_SYS_CODE>")["ProductId"]!);
 
-        Assert.Equal("001", (await products.USGetInfoProductSysCodetDraf(new USGetInfoProductSysCodetDrafReq { ProductId = 4 })).ResultCode);
+        Assert.Equal("Review", (await products.USGetInfoProductSysCodetDraf(new USGetInfoProductSysCodetDrafReq { ProductId = 4 })).ResultData!.StepApproved);
         host.Sent(WarehouseUrl + "Product/User/USGetInfoProductSysCodetDraf", "<TOKEN_API_US_GET_INFO_PRODUCT_SYS_CODET_DRAF>");
 
         host.Reply = Envelope("[{\"Name\":\"Mug\",\"ProductId\":3}]");
@@ -212,6 +218,19 @@ public class ReplyPathTests
         Assert.Empty(outbounds.ResultData);
 
         Assert.Empty(await host.Get<IUserService>().GetListWarehouseOfCustomer(new GetListWarehouseOfCustomerRequest()));
+    }
+
+    [Fact]
+    public async Task AFailedCallGivesTheListReadersNull()
+    {
+        var host = new Host("{}") { Status = HttpStatusCode.BadRequest };
+
+        Assert.Null(await host.Get<IBillingService>().USGetListBilling(new USGetListBillingReq()));
+        Assert.Null(await host.Get<IConfigService>().GetConfigUOMOfWH(new GetConfigUOMOfWHReq()));
+        Assert.Null(await host.Get<IInboundService>().GetListInboundApproved(new USGetListInboundReq()));
+        Assert.Null(await host.Get<IResourceService>().GetListServerPatchesProduct(new GetListServerPatchesRequest()));
+        Assert.Null(await host.Get<IUserService>().GetListWarehouseOfCustomer(new GetListWarehouseOfCustomerRequest()));
+        Assert.Null(await host.Get<IWorkOrderService>().USGetListAllWorkOrders(new USGetListAllWorkOrdersRequest()));
     }
 
     [Fact]

@@ -56,7 +56,7 @@ namespace Portal.Lannorel.User.Application.Services.Billing
             {
                 _logger.LogError("[BillService/USGetTransactionMasterWorkOrderByCustomerId]: Ex " + ex.ToString());
             }
-            return result.ResultData;
+            return result?.ResultData;
         }
         public async ValueTask<IEnumerable<GetListTransactionRes>> USGetTransactionMasterInboundByCustomerId(GetListTransactionReq req)
         {
@@ -74,7 +74,7 @@ namespace Portal.Lannorel.User.Application.Services.Billing
             {
                 _logger.LogError("[BillService/USGetTransactionMasterInboundByCustomerId]: Ex " + ex.ToString());
             }
-            return result.ResultData;
+            return result?.ResultData;
         }
         public async ValueTask<IEnumerable<GetListTransactionRes>> USGetTransactionMasterOutboundByCustomerId(GetListTransactionReq req)
         {
@@ -92,7 +92,7 @@ namespace Portal.Lannorel.User.Application.Services.Billing
             {
                 _logger.LogError("[BillService/USGetTransactionMasterOutboundByCustomerId]: Ex " + ex.ToString());
             }
-            return result.ResultData;
+            return result?.ResultData;
         }
         public async ValueTask<IEnumerable<GetListTransactionRes>> USGetTransactionMasterReturnOrderByCustomerId(GetListTransactionReq req)
         {
@@ -110,7 +110,7 @@ namespace Portal.Lannorel.User.Application.Services.Billing
             {
                 _logger.LogError("[BillService/USGetTransactionMasterReturnOrderByCustomerId]: Ex " + ex.ToString());
             }
-            return result.ResultData;
+            return result?.ResultData;
         }
         /// <summary>
         /// This method shares its token with USGetAllTransactionMasterByCustomerId even though the
@@ -132,7 +132,7 @@ namespace Portal.Lannorel.User.Application.Services.Billing
             {
                 _logger.LogError("[BillService/USGetAllTransactionMasterWorkOrderByCustomerId]: Ex " + ex.ToString());
             }
-            return result.ResultData;
+            return result?.ResultData;
         }
         public async ValueTask<IEnumerable<GetListTransactionRes>> USGetAllTransactionMasterByCustomerId(GetListTransactionReq req)
         {
@@ -152,7 +152,7 @@ namespace Portal.Lannorel.User.Application.Services.Billing
             {
                 _logger.LogError("[BillService/USGetAllTransactionMasterByCustomerId]: Ex " + ex.ToString());
             }
-            return result.ResultData;
+            return result?.ResultData;
         }
         /// <summary>
         /// The detail methods take GetDetailTransactionReq and post to routes without the
@@ -174,7 +174,7 @@ namespace Portal.Lannorel.User.Application.Services.Billing
             {
                 _logger.LogError("[BillService/USGetTransactionMasterWorkOrder]: Ex " + ex.ToString());
             }
-            return result.ResultData;
+            return result?.ResultData;
         }
         public async ValueTask<IEnumerable<GetDetailTransactionRes>> USGetTransactionMasterInbound(GetDetailTransactionReq req)
         {
@@ -192,7 +192,7 @@ namespace Portal.Lannorel.User.Application.Services.Billing
             {
                 _logger.LogError("[BillService/USGetTransactionMasterInbound]: Ex " + ex.ToString());
             }
-            return result.ResultData;
+            return result?.ResultData;
         }
         public async ValueTask<IEnumerable<GetDetailTransactionRes>> USGetTransactionMasterOutbound(GetDetailTransactionReq req)
         {
@@ -210,7 +210,7 @@ namespace Portal.Lannorel.User.Application.Services.Billing
             {
                 _logger.LogError("[BillService/USGetTransactionMasterOutbound]: Ex " + ex.ToString());
             }
-            return result.ResultData;
+            return result?.ResultData;
         }
         public async ValueTask<IEnumerable<GetDetailTransactionRes>> USGetTransactionMasterReturnOrder(GetDetailTransactionReq req)
         {
@@ -228,7 +228,7 @@ namespace Portal.Lannorel.User.Application.Services.Billing
             {
                 _logger.LogError("[BillService/USGetTransactionMasterReturnOrder]: Ex " + ex.ToString());
             }
-            return result.ResultData;
+            return result?.ResultData;
         }
         /// <summary>
         /// Unlike the other methods, this returns the whole ResultObject, so the caller can read
@@ -271,7 +271,7 @@ namespace Portal.Lannorel.User.Application.Services.Billing
             {
                 _logger.LogError("[BillService/USGetListBalanceMaster]: Ex " + ex.ToString());
             }
-            return result.ResultData;
+            return result?.ResultData;
         }
         public async ValueTask<IEnumerable<USGetListBillingRes>> USGetListBilling(USGetListBillingReq req)
         {
@@ -289,7 +289,7 @@ namespace Portal.Lannorel.User.Application.Services.Billing
             {
                 _logger.LogError("[BillService/USGetListBilling]: Ex " + ex.ToString());
             }
-            return result.ResultData;
+            return result?.ResultData;
         }
         public async ValueTask<IEnumerable<USGetPaymentBalanceRes>> USGetPaymentBalance(USGetPaymentBalanceReq req)
         {
@@ -307,7 +307,7 @@ namespace Portal.Lannorel.User.Application.Services.Billing
             {
                 _logger.LogError("[BillService/USGetPaymentBalance]: Ex " + ex.ToString());
             }
-            return result.ResultData;
+            return result?.ResultData;
         }
         /// <summary>
         /// The back-end answers with a list, and only its first element is returned. An empty list
@@ -335,7 +335,7 @@ namespace Portal.Lannorel.User.Application.Services.Billing
                 // log searches must use that name.
                 _logger.LogError("[BillService/USGetListBilling]: Ex " + ex.ToString());
             }
-            return result.ResultData;
+            return result?.ResultData;
         }
 
     }

@@ -68,7 +68,7 @@ namespace Portal.Lannorel.User.Application.Services.Config
             }
             // When the call threw, result is still the freshly constructed ResultObject, so this
             // returns its default ResultData.
-            return result.ResultData;
+            return result?.ResultData;
         }
 
 
@@ -94,7 +94,7 @@ namespace Portal.Lannorel.User.Application.Services.Config
             {
                 _logger.LogError("[SystemService/GetListConfigCommon]: Ex " + ex.ToString());
             }
-            return result.ResultData;
+            return result?.ResultData;
         }
 
 
@@ -120,7 +120,7 @@ namespace Portal.Lannorel.User.Application.Services.Config
             {
                 _logger.LogError("[SystemService/GetSystemDictionary]: Ex " + ex.ToString());
             }
-            return result.ResultData;
+            return result?.ResultData;
         }
     }
 }

@@ -91,7 +91,7 @@ public class InboundService : IInboundService
         }
         // This line is reached on a non-"001" answer or after a caught exception. In the exception
         // case, ResultData comes from the object created at the top of the method.
-        return result.ResultData!;
+        return result?.ResultData!;
     }
 
     public async ValueTask<List<InboundRes>> GetListInboundCancelled(USGetListInboundReq req)
@@ -111,7 +111,7 @@ public class InboundService : IInboundService
         {
             _logger.LogError("[InboundService/GetListInboundCancelled]: Ex " + ex.ToString());
         }
-        return result.ResultData!;
+        return result?.ResultData!;
     }
 
     public async ValueTask<List<InboundRes>> GetListInboundDraft(USGetListInboundReq req)
@@ -133,7 +133,7 @@ public class InboundService : IInboundService
         {
             _logger.LogError("[InboundService/GetListInboundDraft]: Ex " + ex.ToString());
         }
-        return result.ResultData!;
+        return result?.ResultData!;
     }
 
     public async ValueTask<List<InboundRes>> GetListInboundCompleted(USGetListInboundReq req)
@@ -153,7 +153,7 @@ public class InboundService : IInboundService
         {
             _logger.LogError("[InboundService/GetListInboundCompleted]: Ex " + ex.ToString());
         }
-        return result.ResultData!;
+        return result?.ResultData!;
     }
 
     public async ValueTask<List<InboundRes>> GetListInboundReceived(USGetListInboundReq req)
@@ -173,7 +173,7 @@ public class InboundService : IInboundService
         {
             _logger.LogError("[InboundService/GetListInboundReceived]: Ex " + ex.ToString());
         }
-        return result.ResultData!;
+        return result?.ResultData!;
     }
 
     public async ValueTask<List<InboundRes>> GetListInboundSubmited(USGetListInboundReq req)
@@ -195,7 +195,7 @@ public class InboundService : IInboundService
         {
             _logger.LogError("[InboundService/GetListInboundSubmited]: Ex " + ex.ToString());
         }
-        return result.ResultData!;
+        return result?.ResultData!;
     }
 
     /// <summary>
@@ -219,7 +219,7 @@ public class InboundService : IInboundService
         {
             _logger.LogError("[InboundService/GetListSenderAddress]: Ex " + ex.ToString());
         }
-        return result.ResultData!;
+        return result?.ResultData!;
     }
 
     /// <summary>
@@ -452,7 +452,7 @@ public class InboundService : IInboundService
         {
             _logger.LogError("[InboundService/USGetListInboundClaimsByWH]: Ex " + ex.ToString());
         }
-        return result.ResultData!;
+        return result?.ResultData!;
     }
 
     /// <summary>
@@ -475,7 +475,7 @@ public class InboundService : IInboundService
         {
             _logger.LogError("[InboundService/USGetDetailInboundClaimsByWH]: Ex " + ex.ToString());
         }
-        return result.ResultData!;
+        return result?.ResultData!;
     }
 
     /// <summary>

@@ -81,7 +81,7 @@ namespace Portal.Lannorel.User.Application.Services.Resource
             {
                 result = await _coreHttpClient.PostAsync<ResultObject<IEnumerable<string>>>(resourceApi, "/api/Product/GetList-ServerPatches-Product", req);
                 // A null reply, for example an empty response body, falls through to the final
-                // return. That return then reads ResultData from the null reply.
+                // return, which then hands the caller null.
                 if (result != null)
                 {
                     return result.ResultData;
@@ -91,10 +91,10 @@ namespace Portal.Lannorel.User.Application.Services.Resource
             {
                 _logger.LogError("ResourceService/GetListServerPatchesProduct]: Ex " + ex.ToString());
             }
-            // Reached only after an exception, because a non-null reply returns inside the try.
-            // The new ResultObject from before the call is still in place, so callers get whatever
-            // a fresh ResultObject holds as ResultData, not an exception.
-            return result.ResultData;
+            // Reached after a null reply or an exception. After an exception the new ResultObject
+            // from before the call is still in place, so callers get whatever a fresh
+            // ResultObject holds as ResultData, not an exception.
+            return result?.ResultData;
         }
 
         public async ValueTask<IEnumerable<string>> GetListServerPatchesInbound(GetListServerPatchesRequest req)
@@ -113,7 +113,7 @@ namespace Portal.Lannorel.User.Application.Services.Resource
             {
                 _logger.LogError("ResourceService/GetListServerPatchesInbound]: Ex " + ex.ToString());
             }
-            return result.ResultData;
+            return result?.ResultData;
         }
 
         public async ValueTask<IEnumerable<string>> GetListServerPatchesOutbound(GetListServerPatchesRequest req)
@@ -132,7 +132,7 @@ namespace Portal.Lannorel.User.Application.Services.Resource
             {
                 _logger.LogError("ResourceService/GetListServerPatchesOutbound]: Ex " + ex.ToString());
             }
-            return result.ResultData;
+            return result?.ResultData;
         }
 
         public async ValueTask<IEnumerable<string>> GetListServerPatchesReturnOrder(GetListServerPatchesRequest request)
@@ -151,7 +151,7 @@ namespace Portal.Lannorel.User.Application.Services.Resource
             {
                 _logger.LogError("ResourceService/GetListServerPatchesReturnOrder]: Ex " + ex.ToString());
             }
-            return result.ResultData;
+            return result?.ResultData;
         }
 
         public async ValueTask<IEnumerable<string>> GetListServerPatchesAvatar(GetListServerPatchesRequest request)
@@ -172,7 +172,7 @@ namespace Portal.Lannorel.User.Application.Services.Resource
             {
                 _logger.LogError("ResourceService/GetListServerPatchesAvatar]: Ex " + ex.ToString());
             }
-            return result.ResultData;
+            return result?.ResultData;
         }
 
         public async ValueTask<ResultObject<int>> DeleteResourceProduct(DeleteResourceRequest request)

@@ -295,7 +295,7 @@ namespace Portal.Lannorel.User.Application.Services.User
             }
             // On any path other than a non-empty list, this returns whatever ResultData holds,
             // which may be null or empty. The caller receives no result code.
-            return result.ResultData;
+            return result?.ResultData;
         }
 
         public async ValueTask<ResultObject<ResultInt>> AcceptInvite(AcceptInviteRequest req)
@@ -408,7 +408,7 @@ namespace Portal.Lannorel.User.Application.Services.User
             {
                 _logger.LogError("UserService/GetListAddressBookOfUser]: Ex " + ex.ToString());
             }
-            return result.ResultData;
+            return result?.ResultData;
         }
 
         public async ValueTask<ResultObject<ResultInt>> AddAddressBook(AddAddressBookRequest req)

@@ -152,7 +152,7 @@ namespace Portal.Lannorel.User.Application.Services.WorkOrder
             {
                 _logger.LogError("WorkOrderService/USGetListAllWorkOrders]: Ex " + ex.ToString());
             }
-            return result.ResultData;
+            return result?.ResultData;
         }
         public async ValueTask<List<USGeListWorkOrderTypeWarehouseRes>> USGeListWorkOrderTypeWarehouse(USGeListWorkOrderTypeWarehouseReq req)
         {
@@ -180,7 +180,7 @@ namespace Portal.Lannorel.User.Application.Services.WorkOrder
             {
                 _logger.LogError("WorkOrderService/USGetListAllWorkOrders]: Ex " + ex.ToString());
             }
-            return result.ResultData;
+            return result?.ResultData;
         }
 
 
@@ -452,7 +452,7 @@ namespace Portal.Lannorel.User.Application.Services.WorkOrder
                 // method then returns the default envelope's ResultData.
                 _logger.LogError("WorkOrderService/WHGetListWorkOrderProcess]: Ex " + ex.ToString());
             }
-            return result.ResultData;
+            return result?.ResultData;
         }
     }
 }

@@ -14,10 +14,7 @@ namespace Portal.Lannorel.User.Application.Dto.WorkOrder.Response
         public int? WODateInt { get; set; }
         public int? WOTImeStamp { get; set; }
         public string WOTitle { get; set; }
-        /// <summary>
-        /// Text here, while every request type carries WOTypeId as int?.
-        /// </summary>
-        public string WOTypeId { get; set; }
+        public int? WOTypeId { get; set; }
         public string WOTypeName { get; set; }
         public int WOUrgentLevel { get; set; }
         public string WOContent { get; set; }
