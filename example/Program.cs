@@ -1,9 +1,11 @@
 // Does what the web host does: reads the CoreAppSettings section, wires the library with
 // AddCoreInfrastructureLayer, then makes the one call named on the command line and prints the
-// result as JSON. Usage: dotnet run --project example -- IProductService CreateProductDraf '{...}'
+// result as JSON, written with System.Text.Json as a web host writes its replies.
+// Usage: dotnet run --project example -- IProductService CreateProductDraf '{...}'
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
+using System.Text.Json;
 using Newtonsoft.Json;
 using Portal.Lannorel.User.Application.Utilities;
 
@@ -18,9 +20,14 @@ services.AddCoreInfrastructureLayer(configuration);
 using var provider = services.BuildServiceProvider();
 using var scope = provider.CreateScope();
 var serviceType = typeof(DependencyInjectionExtensions).Assembly.GetTypes().Single(t => t.IsInterface && t.Name == args[0]);
-var method = serviceType.GetMethod(args[1])!;
+// One JSON argument a parameter; ICoreHttpClient's generic methods read the reply as object.
+var requests = args.Skip(2).DefaultIfEmpty("{}").ToArray();
+var method = serviceType.GetMethods().Where(m => m.Name == args[1])
+    .OrderBy(m => Math.Abs(m.GetParameters().Length - requests.Length)).First();
+if (method.IsGenericMethodDefinition)
+    method = method.MakeGenericMethod(typeof(object));
 var arguments = method.GetParameters()
-    .Select(p => JsonConvert.DeserializeObject(args.Length > 2 ? args[2] : "{}", p.ParameterType))
+    .Select((p, i) => JsonConvert.DeserializeObject(requests[i], p.ParameterType))
     .ToArray();
 var result = await (dynamic)method.Invoke(scope.ServiceProvider.GetRequiredService(serviceType), arguments)!;
-Console.WriteLine(JsonConvert.SerializeObject(result, Formatting.Indented));
+Console.WriteLine(System.Text.Json.JsonSerializer.Serialize((object?)result, new JsonSerializerOptions { WriteIndented = true }));

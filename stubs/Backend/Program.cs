@@ -1,6 +1,7 @@
 // Stand-in for the three back-end services (UserService, WarehouseService, ResourceService),
 // which are the maker's own servers and can't be had here. It plays all three on one address,
-// keeps what it is sent in memory and answers from that, in the envelope the services read.
+// keeps what it is sent (POST or PUT) in memory and answers from that, in the envelope the
+// services read.
 // Start: dotnet run --project stubs/Backend -- --urls http://127.0.0.1:5080 [--seed FILE]
 using System.Text.Json.Nodes;
 using System.Text.RegularExpressions;
@@ -32,6 +33,16 @@ JsonObject WithResult(JsonObject record)
     return answer;
 }
 
+// A null field is left out of a stored record, so an absent field reads as its default.
+JsonObject WithoutNulls(JsonObject record)
+{
+    foreach (var (key, value) in record.ToList())
+        if (value is null) record.Remove(key);
+        else foreach (var inner in value is JsonArray array ? array.OfType<JsonObject>() : value is JsonObject one ? new[] { one } : [])
+            WithoutNulls(inner);
+    return record;
+}
+
 IResult Envelope(JsonNode? data, string code = "001", string message = "Success") =>
     Results.Json(new JsonObject { ["ResultCode"] = code, ["Message"] = message, ["ResultData"] = data });
 
@@ -40,7 +51,7 @@ app.MapGet("/users", () =>
     lock (records) return Results.Json(new JsonArray(signUps.Select(u => (JsonNode)WithResult(u)).ToArray()));
 });
 
-app.MapPost("/{**path}", async (string path, HttpRequest request) =>
+app.MapMethods("/{**path}", new[] { "POST", "PUT" }, async (string path, HttpRequest request) =>
 {
     var segments = path.Split('/', StringSplitOptions.RemoveEmptyEntries);
     var area = segments[0].Equals("api", StringComparison.OrdinalIgnoreCase) ? segments[1] : segments[0];
@@ -57,7 +68,7 @@ app.MapPost("/{**path}", async (string path, HttpRequest request) =>
         }
     }
 
-    var body = (await JsonNode.ParseAsync(request.Body))?.AsObject() ?? new JsonObject();
+    var body = WithoutNulls((await JsonNode.ParseAsync(request.Body))?.AsObject() ?? new JsonObject());
     lock (records)
     {
         if (action.StartsWith("GetList-ServerPatches"))
@@ -74,15 +85,21 @@ app.MapPost("/{**path}", async (string path, HttpRequest request) =>
         var list = Area(area);
         if (Regex.IsMatch(action, "GetDetail|GetInfo(?!mation)|GetProfile|BundleDetail|ValidInvite"))
         {
-            var id = body.FirstOrDefault(p => p.Key.EndsWith("Id") && p.Key is not ("CustomerId" or "WarehouseId")).Value?.ToString();
-            return Envelope((list.FirstOrDefault(r => r["Id"]?.ToString() == id) ?? list.LastOrDefault())?.DeepClone());
+            // The request's ...Id values in turn (CustomerId never, WarehouseId last), each matched
+            // first against the record's field of that name, then against its Id.
+            var ids = body.Where(p => p.Key.EndsWith("Id") && p.Key != "CustomerId").OrderBy(p => p.Key == "WarehouseId")
+                .Select(p => (p.Key, Value: p.Value!.ToString())).ToList();
+            var record = ids.Select(i => list.FirstOrDefault(r => r[i.Key]?.ToString() == i.Value))
+                .Concat(ids.Select(i => list.FirstOrDefault(r => r["Id"]?.ToString() == i.Value)))
+                .FirstOrDefault(r => r is not null) ?? list.LastOrDefault();
+            return Envelope(record?.DeepClone());
         }
         if (Regex.IsMatch(action, "Get|GeList"))
             return Envelope(new JsonArray(list.Select(r => r.DeepClone()).ToArray()));
 
         var number = list.Count + 1;
         body["Id"] = number;
-        body[area + "Id"] = number;
+        body[area == "OutboundFreight" ? "OutboundId" : area + "Id"] = number;
         list.Add(body);
         if (action == "SignUpUser")
             signUps.Add(body);
