@@ -173,7 +173,8 @@ public class JobTests
 
         var orders = await host.Get<IWorkOrderService>().USGetListAllWorkOrders(new USGetListAllWorkOrdersRequest { CustomerId = 7 });
 
-        Assert.Equal(("Relabel", 3), (Assert.Single(orders).WOTitle, (int)Assert.Single(orders).WOTypeId!));
+        var order = Assert.Single(orders);
+        Assert.Equal(("Relabel", (int?)3), (order.WOTitle, order.WOTypeId));
         Assert.Equal(7, (int)host.Sent(WarehouseUrl + "WorkOrder/User/USGetListAllWorkOrders", "<TOKEN_API_LIST_ALL_WORK_ORDERS>")["CustomerId"]!);
     }
 

@@ -38,8 +38,8 @@ JsonObject WithoutNulls(JsonObject record)
 {
     foreach (var (key, value) in record.ToList())
         if (value is null) record.Remove(key);
-        else foreach (var inner in value is JsonArray array ? array.OfType<JsonObject>() : value is JsonObject one ? new[] { one } : [])
-            WithoutNulls(inner);
+        else if (value is JsonObject inner) WithoutNulls(inner);
+        else if (value is JsonArray array) foreach (var item in array.OfType<JsonObject>()) WithoutNulls(item);
     return record;
 }
 
