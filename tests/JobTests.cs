@@ -1,3 +1,4 @@
+using System.ComponentModel.DataAnnotations;
 using Portal.Lannorel.User.Application.Dto.Billing.Request;
 using Portal.Lannorel.User.Application.Dto.Config.Request;
 using Portal.Lannorel.User.Application.Dto.Inbound.Request;
@@ -56,10 +57,12 @@ public class JobTests
         Assert.Equal(ResourceUrl, await workContext.GetResourceServiceName());
         foreach (var url in new[] { UserUrl, WarehouseUrl, ResourceUrl })
             Assert.Equal(new Uri(url), factory.CreateClient(url).BaseAddress);
+
+        Assert.ThrowsAny<Exception>(() => new Host(settings: new()));
     }
 
     [Fact]
-    public async Task Job02_UserSignsUpThenLogsIn()
+    public async Task Job02_UserSignsUpLogsInAndResetsAForgottenPassword()
     {
         var host = new Host(Envelope("{\"Result\":4}"));
         var users = host.Get<IUserService>();
@@ -71,6 +74,12 @@ public class JobTests
         var login = await users.LoginUser(new UserLoginRequest { UserName = "ann@example.com", Password = "secret123" });
         Assert.Equal(4, login.ResultData.Result);
         Assert.Equal("secret123", (string?)host.Sent(UserUrl + "User/Login", "YOUR_TOKEN_API", signData: null)["Password"]);
+
+        // Bound as a web host binds a JSON body, then checked as its model validation does.
+        var reset = System.Text.Json.JsonSerializer.Deserialize<ChangePasswordForgotRequest>("{\"Token\":\"t1\",\"Password\":\"new123\",\"ConfirmPassword\":\"new123\"}")!;
+        Assert.True(Validator.TryValidateObject(reset, new ValidationContext(reset), null, validateAllProperties: true));
+        Assert.Equal(4, (await users.ChangePasswordForgot(reset)).ResultData.Result);
+        Assert.Equal("new123", (string?)host.Sent(UserUrl + "User/ChangePasswordForgot", "<TOKEN_API_FORGOT_PASSWORD>")["ConfirmPassword"]);
     }
 
     [Fact]

@@ -2,6 +2,8 @@ using System.ComponentModel.DataAnnotations;
 using System.Net;
 using System.Text;
 using Microsoft.AspNetCore.Http;
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.Logging.Abstractions;
 using Portal.Lannorel.User.Application.Dto.Billing.Request;
 using Portal.Lannorel.User.Application.Dto.Config.UOM;
 using Portal.Lannorel.User.Application.Dto.Outbound.Request;
@@ -151,7 +153,7 @@ public class SettingsAndRequestTests
         Assert.NotNull(await workContext.GetProductSettings());
         Assert.Null(await workContext.GetInboundSettings());
 
-        var bare = new Host(settings: new()).Get<IWorkContextService>();
+        var bare = new WorkContextService(null!, new ConfigurationBuilder().Build(), NullLogger<WorkContextService>.Instance);
         Assert.Equal("", await bare.GetUserServiceName());
         Assert.Equal("", await bare.GetWarehouseServiceName());
     }

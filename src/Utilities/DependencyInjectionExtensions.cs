@@ -64,8 +64,8 @@ namespace Portal.Lannorel.User.Application.Utilities
         {
             try
             {
-                // Any exception in this block is only written to the console, so a bad or missing
-                // setting leaves the app starting with the clients unregistered.
+                // Any exception in this block is written to the console and stops the start, so a
+                // missing setting does not leave the clients unregistered.
                 services.AddHttpClient();
                 AddApplication(services);
                 services.AddTransient<UserClientDelegatingHandler>();
@@ -75,7 +75,7 @@ namespace Portal.Lannorel.User.Application.Utilities
                 string whService = appSettings.DomainSettings.WarehouseService;
                 string resourceService = appSettings.DomainSettings.ResourceService;
 
-                // new Uri throws on an empty or relative URL, which lands in the catch below.
+                // new Uri throws on an empty or relative URL when a client is first created.
                 services.AddHttpClient(userService, client =>
                     {
                         client.BaseAddress = new Uri(userService);
@@ -113,6 +113,7 @@ namespace Portal.Lannorel.User.Application.Utilities
             catch (Exception ex)
             {
                 Console.WriteLine(ex.ToString());
+                throw;
             }
 
             return services;

@@ -1,6 +1,5 @@
 using Portal.Lannorel.User.Core.Models;
 using System.ComponentModel.DataAnnotations;
-using System.Text.Json.Serialization;
 
 namespace Portal.Lannorel.User.Application.Dto.User.Request
 {
@@ -15,10 +14,8 @@ namespace Portal.Lannorel.User.Application.Dto.User.Request
         public string Password { get; set; }
 
         /// <summary>
-        /// ConfirmPassword must equal Password. The System.Text.Json ignore attribute keeps it out
-        /// of that serializer's output and input.
+        /// ConfirmPassword must equal Password.
         /// </summary>
-        [JsonIgnore]
         [Compare(nameof(Password))]
         public string ConfirmPassword { get; set; }
     }

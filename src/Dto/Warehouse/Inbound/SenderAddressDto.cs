@@ -27,18 +27,11 @@ namespace Portal.Lannorel.User.Application.Dto.Warehouse.Inbound
         /// </summary>
         public string AddressLine2 { get; set; } = string.Empty;
 
-        /// <summary>
-        /// Required on a non-nullable int cannot fail, because the value is never null. A missing
-        /// CityId binds as 0 and passes validation.
-        /// </summary>
         [Required(ErrorMessage = "City is required")]
-        public int CityId { get; set; }
+        public int? CityId { get; set; }
 
-        /// <summary>
-        /// Same for CountryId: an absent value arrives as 0 and is not rejected here.
-        /// </summary>
         [Required(ErrorMessage = "Country is required")]
-        public int CountryId { get; set; }
+        public int? CountryId { get; set; }
 
         /// <summary>
         /// The message says State, but the value is stored in District.

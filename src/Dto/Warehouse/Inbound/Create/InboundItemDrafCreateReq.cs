@@ -7,11 +7,8 @@ namespace Portal.Lannorel.User.Application.Dto.Warehouse.Inbound.Create
     {        
         public string Uuid { get; set; }
 
-        /// <summary>
-        /// Required on an int never triggers, so an omitted ProductId binds as 0 and passes.
-        /// </summary>
         [Required(ErrorMessage = "SKU is required")]
-        public int ProductId { get; set; }
+        public int? ProductId { get; set; }
 
         public int InboundTypeId { get; set; }
 
@@ -20,11 +17,8 @@ namespace Portal.Lannorel.User.Application.Dto.Warehouse.Inbound.Create
 
         public string TrackingNumberParent { get; set; }
 
-        /// <summary>
-        /// Likewise, a missing Amount becomes 0; a range check would be needed to reject it.
-        /// </summary>
         [Required(ErrorMessage = "Qty is required")]
-        public int Amount { get; set; }
+        public int? Amount { get; set; }
 
         public float DWidth { get; set; }
 
