@@ -32,17 +32,16 @@ namespace Portal.Lannorel.User.Application.Utilities
             LoggingBuilder log = new LoggingBuilder();
             try
             {
-                string dictionary = String.Empty;
                 string queryString = string.Empty;
                 if (reqObj != null)
                 {
                     // Round-trips the request object through JSON into a string dictionary, so it
                     // only works for flat objects whose values convert to strings; nested objects
                     // or arrays make deserialization throw, which is caught and logged.
-                    Dictionary<string, string> _dictionary = JsonConvert.DeserializeObject<Dictionary<string, string>>(JsonConvert.SerializeObject(@reqObj));
+                    Dictionary<string, string> dictionary = JsonConvert.DeserializeObject<Dictionary<string, string>>(JsonConvert.SerializeObject(reqObj));
                     // Only values are URL-encoded, keys go in as they are; for example { Page = 2,
                     // Name = "a b" } becomes "Page=2&Name=a+b".
-                    queryString = string.Join("&", _dictionary.Select(x => string.Format("{0}={1}", x.Key, HttpUtility.UrlEncode(x.Value))));
+                    queryString = string.Join("&", dictionary.Select(x => string.Format("{0}={1}", x.Key, HttpUtility.UrlEncode(x.Value))));
                 }
 
                 // The "?" is appended even when reqObj is null, so the request URI then ends in a
@@ -100,7 +99,7 @@ namespace Portal.Lannorel.User.Application.Utilities
             LoggingBuilder log = new LoggingBuilder();
             try
             {
-                Dictionary<string, string> dictionary = JsonConvert.DeserializeObject<Dictionary<string, string>>(JsonConvert.SerializeObject(@reqObj));
+                Dictionary<string, string> dictionary = JsonConvert.DeserializeObject<Dictionary<string, string>>(JsonConvert.SerializeObject(reqObj));
                 var queryString = string.Join("&", dictionary.Select(x => string.Format("{0}={1}", x.Key, HttpUtility.UrlEncode(x.Value))));
                 uri += string.Format("?{0}", queryString);
 
@@ -232,7 +231,7 @@ namespace Portal.Lannorel.User.Application.Utilities
             try
             {
                 var client = _clientFactory.CreateClient(clientName);
-                var requestUri = Path.Combine((client.BaseAddress.AbsoluteUri), uri);
+                var requestUri = Path.Combine(client.BaseAddress.AbsoluteUri, uri);
                 log.AppendLine("Before call API URL: " + requestUri);
 
                 using var content = new MultipartFormDataContent();

@@ -32,7 +32,7 @@ namespace Portal.Lannorel.User.Application.Services.Product
         {
             // This await sits outside the try, so a failure while resolving the warehouse service
             // name reaches the caller instead of being logged here.
-            var whApi = await _workContextService.GetWarehouseServiceName();;
+            var whApi = await _workContextService.GetWarehouseServiceName();
             // This empty object is what the caller receives if PostAsync throws, because the
             // assignment inside the try never happens.
             var result = new ResultObject<ResultInt>();
@@ -63,7 +63,7 @@ namespace Portal.Lannorel.User.Application.Services.Product
 
         public async ValueTask<ResultObject<ResultInt>> USCreateAndSubmitProductBundle(USCreateAndSubmitProductBundleReq req)
         {
-            var whApi = await _workContextService.GetWarehouseServiceName();;
+            var whApi = await _workContextService.GetWarehouseServiceName();
             var result = new ResultObject<ResultInt>();
             // This method uses its own token, distinct from the one used by the separate
             // create-draft and update-and-submit calls.
@@ -84,7 +84,7 @@ namespace Portal.Lannorel.User.Application.Services.Product
 
         public async ValueTask<ResultObject<ResultInt>> USCreateProductBundleDraf(USCreateProductBundleDrafReq req)
         {
-            var whApi = await _workContextService.GetWarehouseServiceName();;
+            var whApi = await _workContextService.GetWarehouseServiceName();
             var result = new ResultObject<ResultInt>();
             req.TokenAPI = "<TOKEN_API_CREATE_PRODUCT_BUNDLE_DRAF>";
             req.SignData = "";
@@ -103,7 +103,7 @@ namespace Portal.Lannorel.User.Application.Services.Product
 
         public async ValueTask<ResultObject<ResultInt>> USDeleteProductBundleDraf(USDeleteProductBundleDrafReq req)
         {
-            var whApi = await _workContextService.GetWarehouseServiceName();;
+            var whApi = await _workContextService.GetWarehouseServiceName();
             var result = new ResultObject<ResultInt>();
             // Here the token assignments sit inside the try. A null request therefore becomes a
             // logged NullReferenceException, and the caller gets the empty result rather than an
@@ -125,7 +125,7 @@ namespace Portal.Lannorel.User.Application.Services.Product
 
         public async ValueTask<ResultObject<IEnumerable<USGetListAllProductBundleRes>>> USGetListAllProductBundle(GetListProductBundlesReq req)
         {
-            var whApi = await _workContextService.GetWarehouseServiceName();;
+            var whApi = await _workContextService.GetWarehouseServiceName();
             var result = new ResultObject<IEnumerable<USGetListAllProductBundleRes>>();
             // The token assignments are inside the try, so a null request is logged and the empty
             // result is returned.
@@ -148,7 +148,7 @@ namespace Portal.Lannorel.User.Application.Services.Product
 
         public async ValueTask<ResultObject<IEnumerable<USGetListProductBundleApprovedRes>>> USGetListProductBundleApproved(GetListProductBundlesReq req)
         {
-            var whApi = await _workContextService.GetWarehouseServiceName();;
+            var whApi = await _workContextService.GetWarehouseServiceName();
             var result = new ResultObject<IEnumerable<USGetListProductBundleApprovedRes>>();
             try
             {
@@ -169,7 +169,7 @@ namespace Portal.Lannorel.User.Application.Services.Product
 
         public async ValueTask<ResultObject<IEnumerable<USGetListProductBundleCancelledRes>>> USGetListProductBundleCancelled(GetListProductBundlesReq req)
         {
-            var whApi = await _workContextService.GetWarehouseServiceName();;
+            var whApi = await _workContextService.GetWarehouseServiceName();
             var result = new ResultObject<IEnumerable<USGetListProductBundleCancelledRes>>();
             try
             {
@@ -190,7 +190,7 @@ namespace Portal.Lannorel.User.Application.Services.Product
 
         public async ValueTask<ResultObject<IEnumerable<USGetListProductBundleDrafRes>>> USGetListProductBundleDraf(GetListProductBundlesReq req)
         {
-            var whApi = await _workContextService.GetWarehouseServiceName();;
+            var whApi = await _workContextService.GetWarehouseServiceName();
             var result = new ResultObject<IEnumerable<USGetListProductBundleDrafRes>>();
             try
             {
@@ -211,7 +211,7 @@ namespace Portal.Lannorel.User.Application.Services.Product
 
         public async ValueTask<ResultObject<IEnumerable<USGetListProductBundleSubmitRes>>> USGetListProductBundleSubmit(GetListProductBundlesReq req)
         {
-            var whApi = await _workContextService.GetWarehouseServiceName();;
+            var whApi = await _workContextService.GetWarehouseServiceName();
             var result = new ResultObject<IEnumerable<USGetListProductBundleSubmitRes>>();
             try
             {
@@ -232,7 +232,7 @@ namespace Portal.Lannorel.User.Application.Services.Product
 
         public async ValueTask<ResultObject<USGetProductBundleDetailRes>> USGetProductBundleDetail(USGetProductBundleDetailReq req)
         {
-            var whApi = await _workContextService.GetWarehouseServiceName();;
+            var whApi = await _workContextService.GetWarehouseServiceName();
             var result = new ResultObject<USGetProductBundleDetailRes>();
             try
             {
@@ -255,7 +255,7 @@ namespace Portal.Lannorel.User.Application.Services.Product
 
         public async ValueTask<ResultObject<USGetProductBundleDetailApprovedRes>> USGetProductBundleDetailApproved(USGetProductBundleDetailApprovedReq req)
         {
-            var whApi = await _workContextService.GetWarehouseServiceName();;
+            var whApi = await _workContextService.GetWarehouseServiceName();
             var result = new ResultObject<USGetProductBundleDetailApprovedRes>();
             try
             {
@@ -276,7 +276,7 @@ namespace Portal.Lannorel.User.Application.Services.Product
 
         public async ValueTask<ResultObject<ResultInt>> USUpdateAndSubmitProductBundleDraf(USUpdateAndSubmitProductBundleDrafReq req)
         {
-            var whApi = await _workContextService.GetWarehouseServiceName();;
+            var whApi = await _workContextService.GetWarehouseServiceName();
             var result = new ResultObject<ResultInt>();
             // As in the update-draft method, the request is changed before the try, so a null
             // request throws to the caller without being logged.
