@@ -22,5 +22,5 @@ public interface IPaymentService
     /// Pays a bill from the balance; unlike the other two payment methods, this one returns an int
     /// result.
     /// </summary>
-    Task<ResultObject<int>> USMakePaymentBillingViaBlance(USMakePaymentBillingViaBlanceReq directReq);
+    Task<ResultObject<int>> USMakePaymentBillingViaBlance(USMakePaymentBillingViaBlanceReq req);
 }

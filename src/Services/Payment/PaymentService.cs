@@ -79,17 +79,17 @@ namespace Portal.Lannorel.User.Application.Services.Payment
         /// <summary>
         /// Unlike the other two methods, this result carries an int payload.
         /// </summary>
-        public async Task<ResultObject<int>> USMakePaymentBillingViaBlance(USMakePaymentBillingViaBlanceReq directReq)
+        public async Task<ResultObject<int>> USMakePaymentBillingViaBlance(USMakePaymentBillingViaBlanceReq req)
         {
             string WhApi = await _workContextService.GetWarehouseServiceName();
             ResultObject<int> result = new ResultObject<int>();
-            directReq.TokenAPI = "YOUR_BILLING_VIA_BALANCE_TOKEN_API";
-            directReq.SignData = "";
+            req.TokenAPI = "YOUR_BILLING_VIA_BALANCE_TOKEN_API";
+            req.SignData = "";
             try
             {
                 // If the call throws before assigning, the empty ResultObject<int> from above is
                 // returned.
-                result = await _coreHttpClient.PostAsync<ResultObject<int>>(WhApi, $"/Payment/User/USMakePaymentBillingViaBlance", directReq);
+                result = await _coreHttpClient.PostAsync<ResultObject<int>>(WhApi, $"/Payment/User/USMakePaymentBillingViaBlance", req);
                 if (result != null && result.ResultCode.Equals("001"))
                     return result;
             }

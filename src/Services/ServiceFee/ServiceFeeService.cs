@@ -28,7 +28,7 @@ namespace Portal.Lannorel.User.Application.Services.ServiceFee
         {
             // This lookup sits outside the try, so a failure resolving the warehouse service
             // propagates to the caller instead of being logged here.
-            var api = await _workContextService.GetWarehouseServiceName();
+            var whApi = await _workContextService.GetWarehouseServiceName();
 
             // Starts as an empty result, so an exception during the post returns this default
             // object rather than null.
@@ -39,7 +39,7 @@ namespace Portal.Lannorel.User.Application.Services.ServiceFee
                 // token and an empty SignData after the call.
                 req.TokenAPI = "<TOKEN_API_INBOUND_SERVICES>";
                 req.SignData = "";
-                result = await _coreHttpClient.PostAsync<ResultObject<IEnumerable<ServiceInboundRes>>>(api, "/ServiceFee/Warehouse/WHGetListAdditionServicesForInbound", req);
+                result = await _coreHttpClient.PostAsync<ResultObject<IEnumerable<ServiceInboundRes>>>(whApi, "/ServiceFee/Warehouse/WHGetListAdditionServicesForInbound", req);
                 // Success here is result code "001". A non-success result still falls through and
                 // is returned unchanged, so callers must check ResultCode themselves.
                 if (result != null && result.ResultCode.Equals("001")) return result;

@@ -36,7 +36,7 @@ namespace Portal.Lannorel.User.Application.Services.WorkOrder
         {
             // This is resolved outside the try block, so a failure here reaches the caller
             // unlogged, unlike a failure in the POST.
-            var userApi = await _workContextService.GetWarehouseServiceName();
+            var whApi = await _workContextService.GetWarehouseServiceName();
             // This empty envelope is what the caller gets back if the POST throws, so the caller
             // never receives an exception from the call itself.
             var result = new ResultObject<ResultInt>();
@@ -49,7 +49,7 @@ namespace Portal.Lannorel.User.Application.Services.WorkOrder
                 req.TokenAPI = "<TOKEN_API_CREATE_WORK_ORDER_DRAFT>";
                 req.SignData = "";
 
-                result = await _coreHttpClient.PostAsync<ResultObject<ResultInt>>(userApi, $"/WorkOrder/User/USCreateWorkOrderDraf", req);
+                result = await _coreHttpClient.PostAsync<ResultObject<ResultInt>>(whApi, $"/WorkOrder/User/USCreateWorkOrderDraf", req);
 
                 // "001" is the only code treated as success. On any other code the backend
                 // envelope is still returned by the final return, so callers must check ResultCode
@@ -70,7 +70,7 @@ namespace Portal.Lannorel.User.Application.Services.WorkOrder
 
         public async ValueTask<ResultObject<ResultInt>> USSaveAndSubmitWorkOrder(USSaveAndSubmitWorkOrderReq req)
         {
-            var userApi = await _workContextService.GetWarehouseServiceName();
+            var whApi = await _workContextService.GetWarehouseServiceName();
             var result = new ResultObject<ResultInt>();
             try
             {
@@ -78,7 +78,7 @@ namespace Portal.Lannorel.User.Application.Services.WorkOrder
                 req.TokenAPI = " <TOKEN_API_SAVE_AND_SUBMIT_WORK_ORDER>";
                 req.SignData = "";
 
-                result = await _coreHttpClient.PostAsync<ResultObject<ResultInt>>(userApi, $"/WorkOrder/User/USSaveAndSubmitWorkOrder", req);
+                result = await _coreHttpClient.PostAsync<ResultObject<ResultInt>>(whApi, $"/WorkOrder/User/USSaveAndSubmitWorkOrder", req);
 
                 if (result != null && result.ResultCode.Equals("001"))
                 {
@@ -96,7 +96,7 @@ namespace Portal.Lannorel.User.Application.Services.WorkOrder
 
         public async ValueTask<ResultObject<ResultInt>> USDeleteWorkOrderDraf(USDeleteWorkOrderDrafReq req)
         {
-            var userApi = await _workContextService.GetWarehouseServiceName();
+            var whApi = await _workContextService.GetWarehouseServiceName();
             var result = new ResultObject<ResultInt>();
             try
             {
@@ -104,7 +104,7 @@ namespace Portal.Lannorel.User.Application.Services.WorkOrder
                 req.TokenAPI = "<TOKEN_API_DELETE_WORK_ORDER_DRAFT>";
                 req.SignData = "";
 
-                result = await _coreHttpClient.PostAsync<ResultObject<ResultInt>>(userApi, $"/WorkOrder/User/USDeleteWorkOrderDraf", req);
+                result = await _coreHttpClient.PostAsync<ResultObject<ResultInt>>(whApi, $"/WorkOrder/User/USDeleteWorkOrderDraf", req);
 
                 if (result != null && result.ResultCode.Equals("001"))
                 {
@@ -127,7 +127,7 @@ namespace Portal.Lannorel.User.Application.Services.WorkOrder
         /// </summary>
         public async ValueTask<List<USGetListAllWorkOrdersRes>> USGetListAllWorkOrders(USGetListAllWorkOrdersRequest req)
         {
-            var userApi = await _workContextService.GetWarehouseServiceName();
+            var whApi = await _workContextService.GetWarehouseServiceName();
 
             var result = new ResultObject<List<USGetListAllWorkOrdersRes>>();
 
@@ -137,7 +137,7 @@ namespace Portal.Lannorel.User.Application.Services.WorkOrder
                 req.TokenAPI = "<TOKEN_API_LIST_ALL_WORK_ORDERS>";
                 req.SignData = "";
 
-                result = await _coreHttpClient.PostAsync<ResultObject<List<USGetListAllWorkOrdersRes>>>(userApi, $"/WorkOrder/User/USGetListAllWorkOrders", req);
+                result = await _coreHttpClient.PostAsync<ResultObject<List<USGetListAllWorkOrdersRes>>>(whApi, $"/WorkOrder/User/USGetListAllWorkOrders", req);
 
                 // This path needs a non-empty list as well as "001". An empty list with "001"
                 // falls through to the same ResultData by the final return, so the outcome for the
@@ -156,7 +156,7 @@ namespace Portal.Lannorel.User.Application.Services.WorkOrder
         }
         public async ValueTask<List<USGeListWorkOrderTypeWarehouseRes>> USGeListWorkOrderTypeWarehouse(USGeListWorkOrderTypeWarehouseReq req)
         {
-            var userApi = await _workContextService.GetWarehouseServiceName();
+            var whApi = await _workContextService.GetWarehouseServiceName();
 
             var result = new ResultObject<List<USGeListWorkOrderTypeWarehouseRes>>();
 
@@ -166,7 +166,7 @@ namespace Portal.Lannorel.User.Application.Services.WorkOrder
                 req.TokenAPI = "<TOKEN_API_LIST_WORK_ORDER_TYPES>";
                 req.SignData = "";
 
-                result = await _coreHttpClient.PostAsync<ResultObject<List<USGeListWorkOrderTypeWarehouseRes>>>(userApi, $"/WorkOrder/User/USGeListWorkOrderTypeWarehouse", req);
+                result = await _coreHttpClient.PostAsync<ResultObject<List<USGeListWorkOrderTypeWarehouseRes>>>(whApi, $"/WorkOrder/User/USGeListWorkOrderTypeWarehouse", req);
 
                 // Here only a non-null list is required, so an empty list counts as success,
                 // unlike the check in USGetListAllWorkOrders.
@@ -190,7 +190,7 @@ namespace Portal.Lannorel.User.Application.Services.WorkOrder
         /// </summary>
         public async ValueTask<ResultObject<List<USGetListAllWorkOrdersRes>>> USGetListAllWorkOrdersByCustomer(USGetListAllWorkOrdersByCustomerReq req)
         {
-            var userApi = await _workContextService.GetWarehouseServiceName();
+            var whApi = await _workContextService.GetWarehouseServiceName();
             var result = new ResultObject<List<USGetListAllWorkOrdersRes>>();
 
             try
@@ -199,7 +199,7 @@ namespace Portal.Lannorel.User.Application.Services.WorkOrder
                 req.TokenAPI = "<TOKEN_API_LIST_WORK_ORDERS_BY_CUSTOMER>";
                 req.SignData = "";
 
-                result = await _coreHttpClient.PostAsync<ResultObject<List<USGetListAllWorkOrdersRes>>>(userApi, $"/WorkOrder/User/USGetListAllWorkOrdersByCustomer", req);
+                result = await _coreHttpClient.PostAsync<ResultObject<List<USGetListAllWorkOrdersRes>>>(whApi, $"/WorkOrder/User/USGetListAllWorkOrdersByCustomer", req);
 
                 // A successful call with no rows is not returned here. It still reaches the caller
                 // unchanged through the final return.
@@ -222,7 +222,7 @@ namespace Portal.Lannorel.User.Application.Services.WorkOrder
         /// </summary>
         public async ValueTask<ResultObject<ResultInt>> USCreateWorkOrderAndSubmit(USCreateWorkOrderAndSubmitReq req)
         {
-            var userApi = await _workContextService.GetWarehouseServiceName();
+            var whApi = await _workContextService.GetWarehouseServiceName();
             var result = new ResultObject<ResultInt>();
             try
             {
@@ -241,7 +241,7 @@ namespace Portal.Lannorel.User.Application.Services.WorkOrder
                 req.WOTImeStamp = Convert.ToInt32((DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds);
                 // Both stamps must be set before the POST, because the request is serialized at
                 // the moment it is sent.
-                result = await _coreHttpClient.PostAsync<ResultObject<ResultInt>>(userApi, $"/WorkOrder/User/USCreateWorkOrderAndSubmit", req);
+                result = await _coreHttpClient.PostAsync<ResultObject<ResultInt>>(whApi, $"/WorkOrder/User/USCreateWorkOrderAndSubmit", req);
 
                 if (result != null && result.ResultCode.Equals("001"))
                 {
