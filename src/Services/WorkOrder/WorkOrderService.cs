@@ -238,7 +238,7 @@ namespace Portal.Lannorel.User.Application.Services.WorkOrder
                 // rounds to the nearest second. Once the count passes Int32.MaxValue (2147483647),
                 // it throws OverflowException, which the catch below logs before the default
                 // envelope is returned.
-                req.WOTImeStamp = Convert.ToInt32((DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds);
+                req.WOTImeStamp = Convert.ToInt32((DateTime.UtcNow - DateTime.UnixEpoch).TotalSeconds);
                 // Both stamps must be set before the POST, because the request is serialized at
                 // the moment it is sent.
                 result = await _coreHttpClient.PostAsync<ResultObject<ResultInt>>(whApi, $"/WorkOrder/User/USCreateWorkOrderAndSubmit", req);
