@@ -121,9 +121,6 @@ namespace Portal.Lannorel.User.Application.Utilities
 
         public static IServiceCollection AddCoreInfrastructureLayer(this IServiceCollection services, IConfiguration Configuration)
         {
-            // The settings bound here are not used; AddHttpClientServices binds them again.
-            var appSettings = new CoreAppSettings();
-            Configuration.GetSection("CoreAppSettings").Bind(appSettings);
             services.AddHttpClientServices(Configuration);
             return services;
         }
