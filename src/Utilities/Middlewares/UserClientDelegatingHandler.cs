@@ -12,8 +12,8 @@ namespace Portal.Lannorel.User.Application.Utilities.Middlewares
         }
 
         /// <summary>
-        /// Runs on every attempt, including Polly retries, since it is added before the policy
-        /// handler.
+        /// Runs once per call, not per Polly retry: it is added before the policy handler, so it
+        /// wraps the retries.
         /// </summary>
         protected override Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
         {
